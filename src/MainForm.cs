@@ -125,7 +125,7 @@ namespace TempHum
 					Log("Limite scrise: " + m.FormatedString());
 					break;
 				case Message.tip.time_ok:
-					Log("Ora sincronizata: " + m.FormatedString());
+					Log("Ora sincronizata" + m.FormatedString());
 					break;
 				default:
 					Log(linie);
