@@ -96,21 +96,23 @@ namespace TempHum
 				rest = rest.Substring(poz + 1);
 				if (linie != "")
 				{
-					ProceseazaMesaj(new Message(linie), linie);
+					ProceseazaMesaj(linie);
 				}
 			}
 		}
 		
-		void ProceseazaMesaj(Message m, string linie)
+		void ProceseazaMesaj(string linie)
 		{
+			Message m = new Message(linie);
+			string text = m.FormatedString();
 			switch (m.tip_mesaj)
 			{
 				case Message.tip.msg:
-					CitireSenzor citire = new CitireSenzor(m.FormatedString());
+					CitireSenzor citire = new CitireSenzor(text);
 					if (citire.adresa == 0)
 					{
 						// Without five fields every field keeps its default.
-						Log("Citire incompleta: " + m.FormatedString());
+						Log("Citire incompleta: " + text);
 					}
 					else
 					{
@@ -119,13 +121,13 @@ namespace TempHum
 					}
 					break;
 				case Message.tip.lim_r:
-					Log("Limite citite: " + m.FormatedString());
+					Log("Limite citite: " + text);
 					break;
 				case Message.tip.lim_ok:
-					Log("Limite scrise: " + m.FormatedString());
+					Log("Limite scrise: " + text);
 					break;
 				case Message.tip.time_ok:
-					Log("Ora sincronizata" + m.FormatedString());
+					Log("Ora sincronizata" + text);
 					break;
 				default:
 					Log(linie);
