@@ -31,7 +31,7 @@ namespace TempHum
             { 
                 //5 campuri parse
                 //ora
-                if (!CitireSenzor.IsInteger(vals[0].Substring(0, 2)) || !CitireSenzor.IsInteger(vals[0].Substring(3)))
+                if (vals[0].Length < 3 || !CitireSenzor.IsInteger(vals[0].Substring(0, 2)) || !CitireSenzor.IsInteger(vals[0].Substring(3)))
                 {
                     ora = dt;
                 }

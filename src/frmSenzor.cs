@@ -102,10 +102,10 @@ namespace TempHum
             if (!this.txtAdresa.Enabled && this.optTemperatura.Checked)
             {
                 if (!CitireSenzor.IsInteger(this.txtTempMax.Text) || int.Parse(this.txtTempMax.Text) < 1
-                    || int.Parse(this.txtTempMax.Text) > 100)
+                    || int.Parse(this.txtTempMax.Text) > 100 || int.Parse(this.txtTempMax.Text) < int.Parse(this.txtTempMin.Text))
                 {
                     MessageBox.Show(
-                        "Trebuie sa alegeti o valoare intre 1 si 100 pentru temperatura maxima!",
+                        "Trebuie sa alegeti o valoare intre temperatura minima si 100 pentru temperatura maxima!",
                         "Info",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information);
@@ -131,10 +131,10 @@ namespace TempHum
             if (!this.txtAdresa.Enabled && this.optUmiditate.Checked)
             {
                 if (!CitireSenzor.IsInteger(this.txtUmidMax.Text) || int.Parse(this.txtUmidMax.Text) < 1
-                    || int.Parse(this.txtUmidMax.Text) > 100)
+                    || int.Parse(this.txtUmidMax.Text) > 100 || int.Parse(this.txtUmidMax.Text) < int.Parse(this.txtUmidMin.Text))
                 {
                     MessageBox.Show(
-                        "Trebuie sa alegeti o valoare intre 1 si 100 pentru umiditatea maxima!",
+                        "Trebuie sa alegeti o valoare intre umiditatea minima si 100 pentru umiditatea maxima!",
                         "Info",
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information);

@@ -31,6 +31,15 @@ namespace TempHum.Tests
         }
 
         [Fact]
+        public void ShortTimeFieldFallsBackToTheGivenTime()
+        {
+            CitireSenzor c = new CitireSenzor(";5;23;45;OK", Azi);
+
+            Assert.Equal(Azi, c.ora);
+            Assert.Equal(5, c.adresa);
+        }
+
+        [Fact]
         public void NonNumericTemperatureKeepsTheTextAndStoresZero()
         {
             CitireSenzor c = new CitireSenzor("09:33;5;ERR;45;EROARE", Azi);
