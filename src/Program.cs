@@ -21,9 +21,5 @@ namespace TempHum
 			// Blocks until the main form closes.
 			Application.Run(new MainForm());
 		}
-
-		public Program()
-		{
-		}
 	}
 }
